@@ -614,6 +614,168 @@ namespace SolmeNix.Models
 
         }
 
+        /// <summary>
+        /// APP  --  VENDAS FATURADAS NO MES (CATALOGOS)
+        /// </summary>
+        public IEnumerable<VW_VENDAS_FATURADAS> APP_DBC_FATURAMENTO(String catalogo)
+        {
+            List<VW_VENDAS_FATURADAS> listResult = new List<VW_VENDAS_FATURADAS>();
+
+            var strOCL = @"SELECT 
+		        NVL(SUM(RESULTADO_VENDAS.VALOR_TOTAL), 0) AS VENDAS_FATURADAS 
+	        FROM 
+			        (
+				        SELECT 
+					        SF2.F2_DOC, 
+					        SD2.D2_EMISSAO, 
+					        D2_TOTAL     AS VALOR_TOTAL, 
+					        SF2.F2_VEND1 AS VENDEDOR, 
+					        SD2.D2_COD   AS CODIGO 
+				        FROM 
+					        PRDP11.SD2030 SD2 
+					        INNER JOIN PRDP11.SF2030 SF2 ON SF2.F2_FILIAL   = SD2.D2_FILIAL 
+						        AND SF2.F2_DOC     = SD2.D2_DOC 
+						        AND SF2.F2_SERIE   = SD2.D2_SERIE 
+						        AND SF2.D_E_L_E_T_ = ' ' 
+					        LEFT JOIN PRDP11.SC6030 SC6 ON C6_FILIAL         = D2_FILIAL 
+						        AND C6_PRODUTO       = D2_COD 
+						        AND C6_NUM           = D2_PEDIDO 
+						        AND C6_ITEM          = D2_ITEMPV 
+						        AND C6_SERIE         = D2_SERIE 
+						        AND SC6.D_E_L_E_T_  = ' ' 
+				        WHERE 
+					        SD2.D_E_L_E_T_ = ' ' 
+					        AND SD2.D2_EMISSAO BETWEEN TO_CHAR(TRUNC(SYSDATE, 'MM'), 'YYYYMMDD') AND TO_CHAR(SYSDATE, 'YYYYMMDD') 
+					        --AND ( SC6.C6_TPOPER      IN ('01', '15', '19', '16' ,'30', '34','37','39')
+                            AND ( SC6.C6_TPOPER      IN ('01', '15', '16', '19' ,'30', '34','37','39','43','50','60',63) 
+					        OR TRIM (SC6.C6_TPOPER) IS NULL)
+                        UNION ALL 
+		                SELECT 
+			                SF2.F2_DOC, 
+			                SD1.D1_DTDIGIT, 
+			                (D1_TOTAL - D1_VALDESC) * -1 AS VALOR_TOTAL, 
+			                SF2.F2_VEND1                 AS VENDEDOR, 
+			                SD2.D2_COD                   AS CODIGO 
+		                FROM 
+			                PRDP11.SD2030 SD2 
+			                INNER JOIN PRDP11.SF2030 SF2 ON SF2.F2_FILIAL   = SD2.D2_FILIAL 
+			                    AND SF2.F2_DOC     = SD2.D2_DOC 
+			                    AND SF2.F2_SERIE   = SD2.D2_SERIE 
+			                    AND SF2.D_E_L_E_T_ = ' ' 
+			                INNER JOIN PRDP11.SD1030 SD1 ON SD1.D1_FILIAL                    = SD2.D2_FILIAL 
+				                AND SD1.D1_NFORI                    = SD2.D2_DOC 
+				                AND SD1.D1_TIPO                     = 'D' 
+				                AND SD1.D1_FORNECE                  = SD2.D2_CLIENTE 
+				                AND SD1.D1_LOJA                     = SD2.D2_LOJA 
+				                AND SUBSTR (TRIM (SD2.D2_ITEM), -2) = SUBSTR (TRIM (SD1.D1_ITEMORI), -2) 
+				                AND SD1.D_E_L_E_T_                  = ' ' 
+			                LEFT JOIN PRDP11.SC6030 SC6 ON C6_FILIAL         = D2_FILIAL 
+				                AND C6_NUM           = D2_PEDIDO 
+				                AND C6_ITEM          = D2_ITEMPV 
+				                AND C6_PRODUTO       = D2_COD 
+				                AND C6_SERIE         = D2_SERIE 
+				                AND SC6.D_E_L_E_T_  = ' ' 
+		                WHERE 
+			                SD2.D_E_L_E_T_ = ' ' 
+			                AND SD1.D1_DTDIGIT BETWEEN TO_CHAR(TRUNC(SYSDATE, 'MM'),'YYYYMMDD') AND TO_CHAR(SYSDATE, 'YYYYMMDD') 
+			                --AND ( SC6.C6_TPOPER     IN ('01', '15', '19', '16' ,'30', '34','37','39') 
+                            AND ( SC6.C6_TPOPER      IN ('01', '15', '16', '19' ,'30', '34','37','39','43','50','60',63)
+                            OR TRIM (SC6.C6_TPOPER) IS NULL ) 
+			                AND D1_TES NOT          IN ( '258', '280', '029', '253','255', '282', '215', '033', '122', '167', '182', '183','195', '196', '197', '194', '089', '265' ) 
+			            UNION ALL 
+		                SELECT 
+			                SF2.F2_DOC, 
+			                SD2.D2_EMISSAO, 
+			                NVL (D2_TOTAL, 0) AS VALOR_TOTAL, 
+			                SF2.F2_VEND1      AS VENDEDOR, 
+			                SD2.D2_COD        AS CODIGO 
+		                FROM 
+			                PRDP11.SD2080 SD2 
+			                INNER JOIN PRDP11.SF2080 SF2 ON SF2.F2_FILIAL   = SD2.D2_FILIAL 
+				                AND SF2.F2_SERIE   = SD2.D2_SERIE 
+				                AND SF2.F2_DOC     = SD2.D2_DOC 
+				                AND SF2.D_E_L_E_T_ = ' ' 
+			                LEFT JOIN PRDP11.SC6080 SC6 ON D2_FILIAL         = C6_FILIAL 
+				                AND D2_PEDIDO        = C6_NUM 
+				                AND D2_ITEMPV        = C6_ITEM 
+				                AND D2_COD           = C6_PRODUTO 
+				                AND D2_SERIE         = C6_SERIE 
+				                AND SC6.D_E_L_E_T_  = ' ' 
+		                WHERE 
+			                SD2.D_E_L_E_T_ = ' ' 
+			                AND SD2.D2_EMISSAO BETWEEN TO_CHAR(TRUNC(SYSDATE, 'MM'),'YYYYMMDD') AND TO_CHAR(SYSDATE, 'YYYYMMDD') 
+			                --AND ( SC6.C6_TPOPER     IN ('01', '15', '19', '16' ,'30', '34','37','39') 
+                            AND ( SC6.C6_TPOPER      IN ('01', '15', '16', '19' ,'30', '34','37','39','43','50','60',63)
+			                OR TRIM (SC6.C6_TPOPER) IS NULL ) 
+		                UNION ALL 
+		                SELECT 
+			                SF2.F2_DOC, 
+			                SD1.D1_DTDIGIT, 
+			                NVL ((D1_TOTAL - D1_VALDESC) * -1, 0) AS VALOR_TOTAL, 
+			                SF2.F2_VEND1                          AS VENDEDOR, 
+			                SD2.D2_COD                            AS CODIGO 
+		                FROM 
+			                PRDP11.SD2080 SD2 
+			                INNER JOIN PRDP11.SF2080 SF2 ON SF2.F2_FILIAL   = SD2.D2_FILIAL 
+				                AND SF2.F2_SERIE   = SD2.D2_SERIE 
+				                AND SF2.F2_DOC     = SD2.D2_DOC 
+				                AND SF2.D_E_L_E_T_ = ' ' 
+			                INNER JOIN PRDP11.SD1080 SD1 ON SD1.D_E_L_E_T_                   = ' ' 
+				                AND SD1.D1_FILIAL                   = SD2.D2_FILIAL 
+				                AND SD1.D1_NFORI                    = SD2.D2_DOC 
+				                AND SD1.D1_TIPO                     = 'D' 
+				                AND SD1.D1_FORNECE                  = SD2.D2_CLIENTE 
+				                AND SD1.D1_LOJA                     = SD2.D2_LOJA 
+				                AND SUBSTR (TRIM (SD2.D2_ITEM), -2) = SUBSTR (TRIM (SD1.D1_ITEMORI), -2) 
+			                LEFT JOIN PRDP11.SC6080 SC6 ON D2_FILIAL         = C6_FILIAL 
+				                AND D2_PEDIDO        = C6_NUM 
+				                AND D2_ITEMPV        = C6_ITEM 
+				                AND D2_COD           = C6_PRODUTO 
+				                AND D2_SERIE         = C6_SERIE 
+				                AND SC6.D_E_L_E_T_  = ' ' 
+		                WHERE 
+			                SD2.D_E_L_E_T_ = ' ' 
+			                AND SD1.D1_DTDIGIT BETWEEN TO_CHAR(TRUNC(SYSDATE, 'MM'),'YYYYMMDD') AND TO_CHAR(SYSDATE, 'YYYYMMDD') 
+			                --AND ( SC6.C6_TPOPER     IN ('01', '15', '19', '16' ,'30', '34','37','39')
+                            AND ( SC6.C6_TPOPER      IN ('01', '15', '16', '19' ,'30', '34','37','39','43','50','60',63) 
+			                OR TRIM (SC6.C6_TPOPER) IS NULL ) 
+			                AND D1_TES NOT          IN ( '258', '280', '029', '253','255', '282', '215', '033','122', '167', '182', '183', '195', '196', '197', '194', '089', '265' ) 
+			            UNION ALL 
+		                SELECT 
+			                SF2.F2_DOC, 
+			                SD2.D2_EMISSAO, 
+			                NVL (D2_TOTAL, 0) AS VALOR_TOTAL, 
+			                SF2.F2_VEND1      AS VENDEDOR, 
+			                SD2.D2_COD        AS CODIGO 
+		                FROM 
+			                PRDP11.SD2100 SD2 
+			                INNER JOIN PRDP11.SF2100 SF2 ON SF2.F2_FILIAL     = SD2.D2_FILIAL 
+				                AND SF2.F2_SERIE     = SD2.D2_SERIE 
+				                AND SF2.F2_DOC       = SD2.D2_DOC 
+				                AND SF2.D_E_L_E_T_   = ' ' 
+			                WHERE 
+				                SD2.D_E_L_E_T_ = ' ' 
+				                AND SD2.D2_EMISSAO BETWEEN TO_CHAR(TRUNC(SYSDATE, 'MM'), 'YYYYMMDD') AND TO_CHAR(SYSDATE, 'YYYYMMDD') 
+			        ) RESULTADO_VENDAS 
+			        /*-- PRODUTOS*/ 
+			        JOIN PRDP11.SB1030 CAD_PRODUTOS ON CAD_PRODUTOS.B1_FILIAL    = ' ' 
+				        AND CAD_PRODUTOS.B1_COD      = RESULTADO_VENDAS.CODIGO 
+				        AND CAD_PRODUTOS.D_E_L_E_T_ = ' ' 
+	        WHERE 
+		        CAD_PRODUTOS.B1_XCATALO IN (" + catalogo + @") ";
+
+            string strSQL = strOCL;
+
+            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text);
+
+            VW_VENDAS_FATURADAS vwVendasFaturadas = new VW_VENDAS_FATURADAS();
+            vwVendasFaturadas.VENDAS_FATURADAS = String.Format("{0:c}", dt.Rows[0]["VENDAS_FATURADAS"]);
+            listResult.Add(vwVendasFaturadas);
+
+            return listResult;
+
+        }
+
         public DBConnection DbConnection = new DBConnection();
         public RegrasNegocioADM regrasComerciais = new RegrasNegocioADM();
 

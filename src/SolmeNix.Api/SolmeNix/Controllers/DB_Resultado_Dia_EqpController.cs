@@ -18,7 +18,7 @@ namespace SolmeNix.Controllers
         // GET api/<controller>/5
         public IEnumerable<VW_EQUIPES_RESULTADO> Get(string id)
         {
-            return null;
+            return db.APP_DBC_CONSOL_DIA_EQP(id);
         }
 
     }

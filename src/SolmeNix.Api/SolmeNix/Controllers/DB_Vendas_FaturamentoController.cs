@@ -26,12 +26,12 @@ namespace SolmeNix.Controllers
         public IEnumerable<VW_VENDAS_FATURADAS> Get(string id)
         {
 
-            if (id == string.Empty)
+            if (string.IsNullOrEmpty(id))
             {
                 id = Catalogo;
             }
 
-            return null;
+            return db.APP_DBC_FATURAMENTO(id);
         }
 
     }
