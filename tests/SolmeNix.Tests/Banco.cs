@@ -36,10 +36,7 @@ namespace SolmeNix.Tests
         // produtos PL, PW e PF dos catálogos L, W e F.
         public static void Equipe()
         {
-            foreach (var tabela in tabelas.Split(' '))
-            {
-                Executar("DELETE FROM " + tabela);
-            }
+            Executar(Array.ConvertAll(tabelas.Split(' '), tabela => "DELETE FROM " + tabela));
             var fimDoMes = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyyMMdd");
             Executar(
                 "INSERT INTO ADK030 (ADK_COD, ADK_NOME, ADK_RESP) VALUES ('000001', 'VAREJO SUL', '000100')",
