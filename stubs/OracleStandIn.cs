@@ -20,9 +20,11 @@ namespace OracleStandIn
     public sealed class OracleStandInDataAdapter : DbDataAdapter
     {
         // O Oracle lê "--AND" como comentário; o MariaDB só com um espaço depois de "--".
+        // Os parâmetros do Oracle vêm como ":NOME"; o MySqlConnector os lê como "@NOME".
         protected override int Fill(DataTable[] dataTables, int startRecord, int maxRecords, IDbCommand command, CommandBehavior behavior)
         {
             command.CommandText = Regex.Replace(command.CommandText, @"--(?=\S)", "-- ");
+            command.CommandText = Regex.Replace(command.CommandText, @"(?<!\w):(?=[A-Za-z_])", "@");
             return base.Fill(dataTables, startRecord, maxRecords, command, behavior);
         }
     }

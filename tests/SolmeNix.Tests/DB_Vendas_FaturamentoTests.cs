@@ -14,6 +14,7 @@ namespace SolmeNix.Tests
 
             Assert.Equal("R$ 90,00", (string)Assert.Single(Api.Get("DB_Vendas_Faturamento/'L'"))["VENDAS_FATURADAS"]);
             Assert.Equal("R$ 130,50", (string)Assert.Single(Api.Get("DB_Vendas_Faturamento?id="))["VENDAS_FATURADAS"]);
+            Assert.Equal("R$ 40,50", (string)Assert.Single(Api.Get("DB_Vendas_Faturamento/W"))["VENDAS_FATURADAS"]);
         }
     }
 }

@@ -69,15 +69,16 @@ namespace SolmeNix.Tests
         }
 
         [Fact]
-        public void DesempenhoEquipesPorCanal_ForcaMetaDe1CentavoSemMetaENaoRepeteALinhaDaEquipe()
+        public void DesempenhoEquipesPorCanal_ForcaMetaDe1CentavoSemMetaENaoRepeteALinhaDaEquipeNemOmiteEquipeDeMesmosTotais()
         {
             Linha("L", 100m, "T", DBNull.Value, "000001", "00001", "000101");
             Linha("W", 50m, "T", 200m, "000001", "00002", "000102");
             Linha("W", 20m, "T", DBNull.Value, "000001", "00001", "000101");
+            Linha("W", 50m, "T", 200m, "000001", "0003A", "000103");
 
             var equipes = regras.desempenhoEquipesPorCanal(regras.regraGeraisTwo(regras.regrasGeraisOne(tabela))).ToList();
 
-            Assert.Equal(new[] { "00001", "00002" }, equipes.Select(e => e.COD_EQUIPE));
+            Assert.Equal(new[] { "00001", "00002", "0003A" }, equipes.Select(e => e.COD_EQUIPE));
             Assert.Equal(new[] { "R$ 100,00", "R$ 20,00", "R$ 120,00", "R$ 0,01", "R$ 120,00" },
                 new[] { equipes[0].TT_CTG_DORDEFEN, equipes[0].TT_CTG_VELVATO, equipes[0].TT_CTGs_VENDA, equipes[0].TT_META_MES, equipes[0].TT_MARCA_WW });
             Assert.Equal(12000m, equipes[0].PERC_STATUS_META);

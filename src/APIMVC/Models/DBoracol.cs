@@ -621,6 +621,13 @@ namespace SolmeNix.Models
         {
             List<VW_VENDAS_FATURADAS> listResult = new List<VW_VENDAS_FATURADAS>();
 
+            // cada catálogo da lista ('L','W','F') vai como parâmetro
+            var parametros = new Dictionary<string, object>();
+            foreach (string item in catalogo.Split(','))
+            {
+                parametros.Add("CATALOGO" + parametros.Count, item.Trim().Trim('\''));
+            }
+
             var strOCL = @"SELECT 
 		        NVL(SUM(RESULTADO_VENDAS.VALOR_TOTAL), 0) AS VENDAS_FATURADAS 
 	        FROM 
@@ -762,11 +769,11 @@ namespace SolmeNix.Models
 				        AND CAD_PRODUTOS.B1_COD      = RESULTADO_VENDAS.CODIGO 
 				        AND CAD_PRODUTOS.D_E_L_E_T_ = ' ' 
 	        WHERE 
-		        CAD_PRODUTOS.B1_XCATALO IN (" + catalogo + @") ";
+		        CAD_PRODUTOS.B1_XCATALO IN (:" + String.Join(", :", parametros.Keys) + @") ";
 
             string strSQL = strOCL;
 
-            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text);
+            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text, parametros);
 
             VW_VENDAS_FATURADAS vwVendasFaturadas = new VW_VENDAS_FATURADAS();
             vwVendasFaturadas.VENDAS_FATURADAS = String.Format("{0:c}", dt.Rows[0]["VENDAS_FATURADAS"]);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
@@ -7,9 +8,9 @@ namespace DBC.DataHelper
     public static class GenericDataBaseOracle
     {
         /// <summary>
-        /// Executa o comando no banco do ERP (connection string DBC do Web.config) e devolve a DataTable preenchida.
+        /// Executa o comando no banco do ERP (connection string DBC do Web.config), com os parâmetros dados, e devolve a DataTable preenchida.
         /// </summary>
-        public static object ExecuterCommandOracle(string strSQL, CommandType commandType)
+        public static object ExecuterCommandOracle(string strSQL, CommandType commandType, IDictionary<string, object> parametros = null)
         {
             ConnectionStringSettings connDBC = ConfigurationManager.ConnectionStrings["DBC"];
             DbProviderFactory factory = DbProviderFactories.GetFactory(connDBC.ProviderName);
@@ -21,6 +22,16 @@ namespace DBC.DataHelper
                 DbCommand cmd = conn.CreateCommand();
                 cmd.CommandText = strSQL;
                 cmd.CommandType = commandType;
+                if (parametros != null)
+                {
+                    foreach (var parametro in parametros)
+                    {
+                        DbParameter param = cmd.CreateParameter();
+                        param.ParameterName = parametro.Key;
+                        param.Value = parametro.Value;
+                        cmd.Parameters.Add(param);
+                    }
+                }
                 DbDataAdapter sda = factory.CreateDataAdapter();
                 sda.SelectCommand = cmd;
                 conn.Open();

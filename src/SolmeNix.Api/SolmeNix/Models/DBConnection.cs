@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.OleDb;
 
@@ -8,7 +9,7 @@ namespace SolmeNix.Models
     {
         public DataTable connection(string insertSQL)
         {
-            string connDBC = "Provider=OraOLEDB.Oracle.1; DATA SOURCE=db-scan.example:1521/PRD;USER ID=<user-id>;Password=<password>;";
+            string connDBC = ConfigurationManager.ConnectionStrings["DBConnection"].ConnectionString;
             DataTable dt = new DataTable();
 
             using (OleDbConnection conn = new OleDbConnection(connDBC))
@@ -22,6 +23,7 @@ namespace SolmeNix.Models
                 catch (Exception e)
                 {
                     Console.WriteLine(e.Message);
+                    throw;
                 }
 
                 return dt;

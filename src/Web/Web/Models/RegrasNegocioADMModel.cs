@@ -254,7 +254,7 @@ namespace SolmeNix.Models
 
                 if (!codEquipe.ToString().Trim().Equals(row["EQUIPE_CODIGO"].ToString().Trim()))
                 {
-                    string criteria = "CANAL_CODIGO = " + row["CANAL_CODIGO"].ToString() + " AND EQUIPE_CODIGO = " + row["EQUIPE_CODIGO"];
+                    string criteria = "CANAL_CODIGO = '" + row["CANAL_CODIGO"].ToString() + "' AND EQUIPE_CODIGO = '" + row["EQUIPE_CODIGO"] + "'";
                     DataRow[] rowFilter = canaisEquipes.Select(criteria);
                     int count = rowFilter.Length;
                     foreach (DataRow rowEquipe in rowFilter)
@@ -301,7 +301,7 @@ namespace SolmeNix.Models
                     bool isAdd = true;
                     foreach (VW_EQUIPES_RESULTADO item in lstCanalEquipesResult)
                     {
-                        if (item.COD_CANAL == vwCanalEquipesResult.COD_CANAL && item.COD_GERENTE_CANAL == vwCanalEquipesResult.COD_GERENTE_CANAL &&
+                        if (item.COD_CANAL == vwCanalEquipesResult.COD_CANAL && item.COD_GERENTE_CANAL == vwCanalEquipesResult.COD_GERENTE_CANAL && item.COD_EQUIPE == vwCanalEquipesResult.COD_EQUIPE &&
                             item.TT_META_MES == vwCanalEquipesResult.TT_META_MES && item.TT_CTG_VELVATO == vwCanalEquipesResult.TT_CTG_VELVATO &&
                             item.TT_CTG_DORDEFEN == vwCanalEquipesResult.TT_CTG_DORDEFEN)
                         {
