@@ -29,7 +29,7 @@ namespace SolmeNix.Tests
         }
 
         [Fact]
-        public void RegrasGeraisOne_OCanalDecideOQueOPainelExibeEAsRedesDoCanal20SaoRemapeadas()
+        public void RegrasPorCanal_OCanalDecideOQueOPainelExibeEAsRedesDoCanal20SaoRemapeadas()
         {
             Linha("L", 10m, "T", 100m, "000001", "00001", "000101");
             Linha("-", 10m, "T", 100m, "000001", "00001", "000101");
@@ -40,7 +40,7 @@ namespace SolmeNix.Tests
             Linha("W", 10m, "L", 100m, "000020", "00033", "000105");
             Linha("L", 10m, "T", 100m, "000021", "00040", "000106");
 
-            var linhas = regras.regrasGeraisOne(tabela).Rows.Cast<DataRow>().ToArray();
+            var linhas = regras.regrasPorCanal(tabela).Rows.Cast<DataRow>().ToArray();
 
             Assert.Equal(new[] { "True", "False", "False", "False", "True", "False", "True", "" }, linhas.Select(l => l["Exibe_Dashboard"].ToString()));
             Assert.Equal(new[] { "000020", "00028", "L" }, new[] { linhas[4]["CANAL_CODIGO"], linhas[4]["EQUIPE_CODIGO"], linhas[4]["META_CATALOGO"] });
@@ -51,7 +51,7 @@ namespace SolmeNix.Tests
         }
 
         [Fact]
-        public void RegraGeraisTwo_ContabilizaAVendaNaMarcaDaEquipeENaOutraQuandoOPainelExibe()
+        public void RegrasPorEquipe_ContabilizaAVendaNaMarcaDaEquipeENaOutraQuandoOPainelExibe()
         {
             Linha("W", 10m, "T", 100m, "000001", "00001", "000101");
             Linha("L", 20m, "T", 100m, "000001", "00001", "000101");
@@ -62,7 +62,7 @@ namespace SolmeNix.Tests
             Linha("W", 70m, "T", 100m, "000099", "00034", "000106");
             Linha("L", 80m, "T", 100m, "000099", "00099", "000107");
 
-            var linhas = regras.regraGeraisTwo(regras.regrasGeraisOne(tabela)).Rows.Cast<DataRow>();
+            var linhas = regras.regrasPorEquipe(regras.regrasPorCanal(tabela)).Rows.Cast<DataRow>();
 
             Assert.Equal(new[] { "0,00", "20", "30", "40", "50", "0,00", "0,00", "0,00" }, linhas.Select(l => l["Contabiliza_Marca_LP"].ToString()));
             Assert.Equal(new[] { "10", "20", "0,00", "0,00", "50", "60", "70", "0,00" }, linhas.Select(l => l["Contabiliza_Marca_WW"].ToString()));
@@ -76,7 +76,7 @@ namespace SolmeNix.Tests
             Linha("W", 20m, "T", DBNull.Value, "000001", "00001", "000101");
             Linha("W", 50m, "T", 200m, "000001", "0003A", "000103");
 
-            var equipes = regras.desempenhoEquipesPorCanal(regras.regraGeraisTwo(regras.regrasGeraisOne(tabela))).ToList();
+            var equipes = regras.desempenhoEquipesPorCanal(regras.regrasPorEquipe(regras.regrasPorCanal(tabela))).ToList();
 
             Assert.Equal(new[] { "00001", "00002", "0003A" }, equipes.Select(e => e.COD_EQUIPE));
             Assert.Equal(new[] { "R$ 100,00", "R$ 20,00", "R$ 120,00", "R$ 0,01", "R$ 120,00" },

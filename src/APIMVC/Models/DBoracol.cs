@@ -239,8 +239,8 @@ namespace SolmeNix.Models
 
             var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text);
 
-            var f_dt = regrasComerciais.regrasGeraisOne(dt);
-            var equipe_canal = regrasComerciais.regraGeraisTwo(f_dt);
+            var f_dt = regrasComerciais.regrasPorCanal(dt);
+            var equipe_canal = regrasComerciais.regrasPorEquipe(f_dt);
 
             var dados = regrasComerciais.desempenhoEquipesPorCanal(equipe_canal);
 
@@ -476,7 +476,7 @@ namespace SolmeNix.Models
 
             var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text);
 
-            var f_dt = regrasComerciais.regrasGeraisOne(dt);
+            var f_dt = regrasComerciais.regrasPorCanal(dt);
             var dados = regrasComerciais.desempenhoEquipesPorCanal(f_dt);
 
             return dados;
@@ -607,7 +607,7 @@ namespace SolmeNix.Models
 
             var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text);
 
-            var f_dt = regrasComerciais.regrasGeraisOne(dt);
+            var f_dt = regrasComerciais.regrasPorCanal(dt);
             var dados = regrasComerciais.desempenhoEquipesPorCanal(f_dt);
 
             return dados;

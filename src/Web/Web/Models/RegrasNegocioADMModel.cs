@@ -16,7 +16,7 @@ namespace SolmeNix.Models
             columNew.AllowDBNull = allowDBNull;
             columNew.Unique = unique;
         }
-        public DataTable regrasGeraisOne(DataTable tableResult)
+        public DataTable regrasPorCanal(DataTable tableResult)
         {
             addColum(tableResult, "Exibe_Dashboard", true, false);
             addColum(tableResult, "Contabiliza_Marca_LP", true, false);
@@ -165,10 +165,10 @@ namespace SolmeNix.Models
             tableResult.AcceptChanges();
             return tableResult;
         }
-        public DataTable regraGeraisTwo(DataTable tbRegrasGeraisOne)
+        public DataTable regrasPorEquipe(DataTable tbRegrasPorCanal)
         {
             bool exibeDashboard;
-            foreach (DataRow row in tbRegrasGeraisOne.Rows)
+            foreach (DataRow row in tbRegrasPorCanal.Rows)
             {
                 string equipeCodigo = row["EQUIPE_CODIGO"].ToString().Trim();
                 string venda = row["VENDA_CATALOGO"].ToString().Trim();
@@ -232,8 +232,8 @@ namespace SolmeNix.Models
                     }
                 }
             }
-            tbRegrasGeraisOne.AcceptChanges();
-            return tbRegrasGeraisOne;
+            tbRegrasPorCanal.AcceptChanges();
+            return tbRegrasPorCanal;
         }
         public IEnumerable<VW_EQUIPES_RESULTADO> desempenhoEquipesPorCanal(DataTable canaisEquipes)
         {
