@@ -29,7 +29,6 @@ namespace SolmeNix.Models
             {
                 string canal = row["CANAL_CODIGO"].ToString();
                 string venda = row["VENDA_CATALOGO"].ToString();
-                string meta = row["META_CATALOGO"].ToString();
                 row["Contabiliza_Marca_LP"] = "0,00";
                 row["Contabiliza_Marca_WW"] = "0,00";
 
@@ -249,14 +248,10 @@ namespace SolmeNix.Models
             decimal totalMarcaWW = 0;
             foreach (DataRow row in canaisEquipes.Select("", "GERENTE_CODIGO ASC")) //OBRIGATORIO
             {
-                string canalCodigo = row["CANAL_CODIGO"].ToString();
-                string vendaCatalogo = row["VENDA_CATALOGO"].ToString();
-
-                if (!codEquipe.ToString().Trim().Equals(row["EQUIPE_CODIGO"].ToString().Trim()))
+                if (!codEquipe.Trim().Equals(row["EQUIPE_CODIGO"].ToString().Trim()))
                 {
                     string criteria = "CANAL_CODIGO = '" + row["CANAL_CODIGO"].ToString() + "' AND EQUIPE_CODIGO = '" + row["EQUIPE_CODIGO"] + "'";
                     DataRow[] rowFilter = canaisEquipes.Select(criteria);
-                    int count = rowFilter.Length;
                     foreach (DataRow rowEquipe in rowFilter)
                     {
                         switch (rowEquipe["VENDA_CATALOGO"].ToString())
