@@ -235,9 +235,7 @@ namespace SolmeNix.Models
 		        META_MES <> 0   ";
 
 
-            string strSQL = strOCL;
-
-            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text);
+            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strOCL, CommandType.Text);
 
             var f_dt = regrasComerciais.regrasPorCanal(dt);
             var equipe_canal = regrasComerciais.regrasPorEquipe(f_dt);
@@ -472,9 +470,7 @@ namespace SolmeNix.Models
             WHERE 
 	            META_MES <> 0";
 
-            string strSQL = strOCL;
-
-            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text);
+            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strOCL, CommandType.Text);
 
             var f_dt = regrasComerciais.regrasPorCanal(dt);
             var dados = regrasComerciais.desempenhoEquipesPorCanal(f_dt);
@@ -489,8 +485,6 @@ namespace SolmeNix.Models
         /// </summary>
         public IEnumerable<VW_EQUIPES_RESULTADO> APP_DBC_A_FATURAR()
         {
-            List<VW_A_FATURAR_MARCAS> listResult = new List<VW_A_FATURAR_MARCAS>();
-
             var strOCL = @"SELECT * FROM
             (
 	            SELECT
@@ -603,9 +597,7 @@ namespace SolmeNix.Models
             WHERE 
 	            META_MES <> 0";
 
-            string strSQL = strOCL;
-
-            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text);
+            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strOCL, CommandType.Text);
 
             var f_dt = regrasComerciais.regrasPorCanal(dt);
             var dados = regrasComerciais.desempenhoEquipesPorCanal(f_dt);
@@ -771,9 +763,7 @@ namespace SolmeNix.Models
 	        WHERE 
 		        CAD_PRODUTOS.B1_XCATALO IN (:" + String.Join(", :", parametros.Keys) + @") ";
 
-            string strSQL = strOCL;
-
-            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strSQL, CommandType.Text, parametros);
+            var dt = (DataTable)GenericDataBaseOracle.ExecuterCommandOracle(strOCL, CommandType.Text, parametros);
 
             VW_VENDAS_FATURADAS vwVendasFaturadas = new VW_VENDAS_FATURADAS();
             vwVendasFaturadas.VENDAS_FATURADAS = String.Format("{0:c}", dt.Rows[0]["VENDAS_FATURADAS"]);
